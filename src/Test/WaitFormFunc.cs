@@ -1,7 +1,7 @@
 /*
  * Shows a WaitForm as a modal dialog on a new thread of its own, so the calling thread keeps
- * running, and closes that dialog when the caller asks. Close acts only after that thread has set
- * wait, and calls made before then do nothing.
+ * running, and closes that dialog when the caller asks. Close waits until that thread has shown the
+ * dialog, so a Close soon after Show still closes it.
  */
 using System.Windows.Forms;
 
@@ -23,6 +23,10 @@ namespace Test
         }
         public void Close()
         {
+            while (loadthread != null && (wait == null || !wait.IsHandleCreated))
+            {
+                System.Threading.Thread.Sleep(10);
+            }
             if (wait != null)
             {
                 // The form belongs to the dialog thread, so BeginInvoke posts the close to that
