@@ -12,31 +12,12 @@ namespace Tests
 {
     public class ContractListTests
     {
-        private static List<Contracts> Rows(frmContract form)
-        {
-            return Ui.Get<GridControl>(form, "grCtrContract").DataSource as List<Contracts>;
-        }
-
-        private static frmContract Listed()
-        {
-            Ui.LogIn("admin", "admin123");
-            frmContract form = new frmContract();
-            form.Show();
-            Assert.True(Ui.Until(() => Rows(form) != null));
-            return form;
-        }
-
-        private static Button NavButton(frmContract form, string caption)
-        {
-            return form.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == caption);
-        }
-
         [Fact]
         public void LoadsTheContractsValidToday()
         {
             Ui.Run(() =>
             {
-                List<Contracts> rows = Rows(Listed());
+                List<Contracts> rows = Ui.Rows(Ui.Listed());
                 Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.index));
                 Contracts first = rows[0];
                 Assert.Equal("Mới tạo", first.StatusTxt);
@@ -53,10 +34,10 @@ namespace Tests
         {
             Ui.Run(() =>
             {
-                frmContract form = Listed();
+                frmContract form = Ui.Listed();
                 Ui.Get<DateTimePicker>(form, "dtpTimeStart").Value = new DateTime(2023, 6, 1);
-                Assert.True(Ui.Until(() => Rows(form)?.Count == 4));
-                Assert.Contains(Rows(form), r => r.PlaceName == "Phòng khám Minh Tâm" && r.StatusTxt == "__" && r.DashProduct == "");
+                Assert.True(Ui.Until(() => Ui.Rows(form)?.Count == 4));
+                Assert.Contains(Ui.Rows(form), r => r.PlaceName == "Phòng khám Minh Tâm" && r.StatusTxt == "__" && r.DashProduct == "");
             });
         }
 
@@ -65,13 +46,13 @@ namespace Tests
         {
             Ui.Run(() =>
             {
-                frmContract form = Listed();
-                List<Contracts> before = Rows(form);
-                NavButton(form, "Tải lại").PerformClick();
-                Assert.Null(Rows(form));
-                Assert.True(Ui.Until(() => Rows(form) != null));
-                Assert.NotSame(before, Rows(form));
-                Assert.Equal(2, Rows(form).Count);
+                frmContract form = Ui.Listed();
+                List<Contracts> before = Ui.Rows(form);
+                Ui.NavButton(form, "Tải lại").PerformClick();
+                Assert.Null(Ui.Rows(form));
+                Assert.True(Ui.Until(() => Ui.Rows(form) != null));
+                Assert.NotSame(before, Ui.Rows(form));
+                Assert.Equal(2, Ui.Rows(form).Count);
             });
         }
 
@@ -80,7 +61,7 @@ namespace Tests
         {
             Ui.Run(() =>
             {
-                GridControl grid = Ui.Get<GridControl>(Listed(), "grCtrContract");
+                GridControl grid = Ui.Get<GridControl>(Ui.Listed(), "grCtrContract");
                 DataGridView table = grid.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(2, table.Rows.Count);
                 grid.Controls.OfType<TextBox>().Single().Text = "hòa bình";
@@ -97,7 +78,7 @@ namespace Tests
                 fmLogin.userLogin.token = "stale";
                 frmContract form = new frmContract();
                 form.Show();
-                Assert.False(Ui.Until(() => Rows(form) != null, 3));
+                Assert.False(Ui.Until(() => Ui.Rows(form) != null, 3));
                 Assert.True(Ui.Get<ProgressPanel>(form, "plProcess").Visible);
             });
         }

@@ -10,7 +10,9 @@ using System.Windows.Forms;
 using Server;
 using Test;
 using ValtaRen;
+using DevExpress.XtraGrid;
 using ValtaRen.ConnectDB;
+using ValtaRen.Model;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -111,6 +113,27 @@ namespace Tests
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>The contracts bound to the grid; null while none are.</summary>
+        public static List<Contracts> Rows(frmContract form)
+        {
+            return Get<GridControl>(form, "grCtrContract").DataSource as List<Contracts>;
+        }
+
+        /// <summary>Logs in as admin and shows frmContract once it lists today's contracts.</summary>
+        public static frmContract Listed()
+        {
+            LogIn("admin", "admin123");
+            frmContract form = new frmContract();
+            form.Show();
+            Assert.True(Until(() => Rows(form) != null));
+            return form;
+        }
+
+        public static Button NavButton(frmContract form, string caption)
+        {
+            return form.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == caption);
         }
 
         public static void LogIn(string userName, string password)
