@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
 using ValtaRen;
 using Xunit;
 
@@ -45,19 +47,63 @@ namespace Tests
         }
 
         [Fact]
-        public void ExportExcelWithoutAContractSaysWhyAndWritesNothing()
+        public void WithoutAContractExcelAndPrintSayWhyAndWriteNothing()
         {
             Ui.Run(() =>
             {
                 string path = TempFile(".xlsx");
+                int documents = Directory.GetFiles(".", "Document*.docx").Length;
                 Ui.LogIn("admin", "admin123");
                 fmLogin.userLogin.token = "stale";
                 frmContract form = new frmContract();
                 form.Show();
                 var messages = Ui.Answer(path);
                 Ui.NavButton(form, "Xuất Excel").PerformClick();
-                Assert.StartsWith("Xuất file không thành công! \n ", messages.Single());
+                Ui.NavButton(form, "In hợp đồng").PerformClick();
+                Assert.StartsWith("Xuất file không thành công! \n ", messages[0]);
+                Assert.Equal("Hãy chọn hợp đồng để in", messages[1]);
                 Assert.False(File.Exists(path));
+                Assert.Equal(documents, Directory.GetFiles(".", "Document*.docx").Length);
+            });
+        }
+
+        [Theory]
+        [InlineData("storage/Mẫu in hợp đồng.docx")]
+        [InlineData("complex-fields.docx")]
+        public void PrintFillsTheTemplatesFieldsFromTheFocusedContract(string template)
+        {
+            Ui.Run(() =>
+            {
+                byte[] unchanged = File.ReadAllBytes(template);
+                frmContract form = Ui.Listed();
+                var messages = Ui.Answer(Path.GetFullPath(template));
+                Ui.NavButton(form, "In hợp đồng").PerformClick();
+                Assert.Equal("In thành công!", messages.Single());
+                string printed = new DirectoryInfo(".").GetFiles("Document*.docx").OrderBy(f => f.LastWriteTimeUtc).Last().FullName;
+                using (WordprocessingDocument document = WordprocessingDocument.Open(printed, false))
+                {
+                    Body body = document.MainDocumentPart.Document.Body;
+                    Assert.Empty(body.Descendants<SimpleField>());
+                    Assert.Empty(body.Descendants<FieldCode>());
+                    Assert.Equal("Bên A (Bên mua): Nhà thuốc An Khang", body.Elements<Paragraph>().ElementAt(1).InnerText);
+                    Assert.Equal("Mã ngân hàng: VCB", body.Elements<Paragraph>().ElementAt(15).InnerText);
+                    Assert.Equal("Thời hạn thanh toán: 30 ngày", body.Elements<Paragraph>().Last().InnerText);
+                }
+                Assert.Equal(unchanged, File.ReadAllBytes(template));
+            });
+        }
+
+        [Fact]
+        public void DownloadSavesTheTemplateFromStorage()
+        {
+            Ui.Run(() =>
+            {
+                string path = TempFile(".docx");
+                frmContract form = Ui.Listed();
+                var messages = Ui.Answer(path);
+                Ui.NavButton(form, "Tải mẫu").PerformClick();
+                Assert.Equal("Tải về thành công!", messages.Single());
+                Assert.Equal(File.ReadAllBytes("storage/Mẫu in hợp đồng.docx"), File.ReadAllBytes(path));
             });
         }
     }

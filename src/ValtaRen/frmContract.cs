@@ -284,7 +284,7 @@ namespace ValtaRen
         private void BtnDownLoad_ElementClick(object sender, DevExpress.XtraBars.Navigation.NavElementEventArgs e)
         {
 
-            string fileUrl = "https://firebasestorage.googleapis.com/v0/b/YOUR_BUCKET.appspot.com/o/M%E1%BA%ABu%20in%20h%E1%BB%A3p%20%C4%91%E1%BB%93ng.docx?alt=media&token=YOUR_DOWNLOAD_TOKEN";
+            string fileUrl = System.Configuration.ConfigurationManager.AppSettings["TemplateUrl"];
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Text file (*.doc)|*.docx";
             // This value is passed to InitialDirectory unchanged.

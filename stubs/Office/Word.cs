@@ -39,23 +39,29 @@ namespace Microsoft.Office.Interop.Word
         {
             string path = Path.Combine(Directory.GetCurrentDirectory(), "Document" + ++created + ".docx");
             File.Copy((string)template, path, true);
-            return new Document(application, WordprocessingDocument.Open(path, true));
+            return new Document(application, path);
         }
     }
 
     public class Document
     {
         private readonly Application application;
+        private readonly string path;
+        private readonly MemoryStream content = new MemoryStream();
         private readonly WordprocessingDocument file;
 
         public Document()
         {
         }
 
-        internal Document(Application application, WordprocessingDocument file)
+        /// <summary>Edits the file's content in memory; Save writes it back to the file.</summary>
+        internal Document(Application application, string path)
         {
             this.application = application;
-            this.file = file;
+            this.path = path;
+            byte[] bytes = File.ReadAllBytes(path);
+            content.Write(bytes, 0, bytes.Length);
+            file = WordprocessingDocument.Open(content, true);
         }
 
         /// <summary>The fields of the document's body when it is read, in both forms Word writes.</summary>
@@ -96,6 +102,7 @@ namespace Microsoft.Office.Interop.Word
         {
             file.MainDocumentPart.Document.Save();
             file.Save();
+            File.WriteAllBytes(path, content.ToArray());
         }
     }
 
@@ -121,7 +128,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>Puts a run with the text where the field's elements are, and saves the document.</summary>
         internal void Replace(string text)
         {
-            RunProperties properties = elements[0].Descendants<RunProperties>().FirstOrDefault();
+            RunProperties properties = elements.SelectMany(e => e.Descendants<RunProperties>()).FirstOrDefault();
             Run run = new Run(new Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve });
             if (properties != null)
             {
