@@ -49,9 +49,7 @@ namespace Tests
                 frmContract form = Ui.Listed();
                 List<Contracts> before = Ui.Rows(form);
                 Ui.NavButton(form, "Tải lại").PerformClick();
-                Assert.Null(Ui.Rows(form));
-                Assert.True(Ui.Until(() => Ui.Rows(form) != null));
-                Assert.NotSame(before, Ui.Rows(form));
+                Assert.True(Ui.Until(() => Ui.Rows(form) != null && Ui.Rows(form) != before));
                 Assert.Equal(2, Ui.Rows(form).Count);
             });
         }

@@ -58,6 +58,8 @@ namespace Tests
                         failure = ex;
                     }
                     answering?.Dispose();
+                    // A wait dialog belongs to a thread of its own: it is left to close there.
+                    Until(() => !Application.OpenForms.OfType<WaitForm>().Any());
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         form.Dispose();
