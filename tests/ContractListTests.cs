@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraWaitForm;
+using Flurl.Http.Testing;
 using ValtaRen;
 using ValtaRen.Model;
 using Xunit;
@@ -68,16 +69,38 @@ namespace Tests
         }
 
         [Fact]
-        public void RefusedTokenLeavesTheListEmptyAndTheWaitPanelShown()
+        public void RefusedTokenSaysSoAndHidesTheWaitPanel()
         {
             Ui.Run(() =>
             {
                 Ui.LogIn("admin", "admin123");
                 fmLogin.userLogin.token = "stale";
+                var messages = Ui.Answer();
                 frmContract form = new frmContract();
                 form.Show();
-                Assert.False(Ui.Until(() => Ui.Rows(form) != null, 3));
-                Assert.True(Ui.Get<ProgressPanel>(form, "plProcess").Visible);
+                Assert.True(Ui.Until(() => messages.Count == 1));
+                Assert.Equal("Tải danh sách hợp đồng không thành công! Mã lỗi: 1", messages[0]);
+                Assert.Null(Ui.Rows(form));
+                Assert.False(Ui.Get<ProgressPanel>(form, "plProcess").Visible);
+            });
+        }
+
+        [Fact]
+        public void FailedRequestSaysSoAndHidesTheWaitPanel()
+        {
+            Ui.Run(() =>
+            {
+                Ui.LogIn("admin", "admin123");
+                var messages = Ui.Answer();
+                using (HttpTest network = new HttpTest())
+                {
+                    network.SimulateTimeout();
+                    frmContract form = new frmContract();
+                    form.Show();
+                    Assert.True(Ui.Until(() => messages.Count == 1));
+                    Assert.StartsWith("Lỗi khi tải danh sách hợp đồng: ", messages[0]);
+                    Assert.False(Ui.Get<ProgressPanel>(form, "plProcess").Visible);
+                }
             });
         }
 
@@ -86,6 +109,7 @@ namespace Tests
         {
             Ui.Run(() =>
             {
+                Ui.LogIn("admin", "admin123");
                 frmContract form = new frmContract();
                 Assert.Equal("03/01/2023", form.parseTime("2023-01-03 00:00:00"));
                 Assert.Throws<IndexOutOfRangeException>(() => form.parseTime("03/01/2023"));

@@ -58,10 +58,11 @@ namespace Tests
                 frmContract form = new frmContract();
                 form.Show();
                 var messages = Ui.Answer(path);
+                Assert.True(Ui.Until(() => messages.Count == 1));
                 Ui.NavButton(form, "Xuất Excel").PerformClick();
                 Ui.NavButton(form, "In hợp đồng").PerformClick();
-                Assert.StartsWith("Xuất file không thành công! \n ", messages[0]);
-                Assert.Equal("Hãy chọn hợp đồng để in", messages[1]);
+                Assert.StartsWith("Xuất file không thành công! \n ", messages[1]);
+                Assert.Equal("Hãy chọn hợp đồng để in", messages[2]);
                 Assert.False(File.Exists(path));
                 Assert.Equal(documents, Directory.GetFiles(".", "Document*.docx").Length);
             });

@@ -25,9 +25,11 @@ namespace ValtaRen
             // arrives.
             GetContract();
         }
+        private int lastRequest;
         public async void GetContract()
         {
             List<Contracts> getContractLsts=new List<Contracts>();
+            int request = ++lastRequest;
             try
             {
                 Dictionary<string, string> param = new Dictionary<string, string>()
@@ -41,12 +43,16 @@ namespace ValtaRen
                     {"DateEnd" , dtpTimeEnd.Value.Date.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss")},
                     { "Search","" }
                 };
-                // The wait panel is hidden again only inside the RespCode == 0 branch; on any
-                // other code or an exception it stays visible.
+                // The wait panel is hidden again when the list, a refusal or an error arrives.
                 plProcess.Visible = true;
                 // The request asks for page 1 with up to 10000 rows, so any contracts beyond that
                 // count in the range are not listed.
                 GetContractLst lstData = await new ContractDB().GetPlaceContract(param);
+                // A later request has started meanwhile, and its answer fills the grid.
+                if (request != lastRequest)
+                {
+                    return;
+                }
                 if (lstData.RespCode == 0)
                 {
                     // index starts at 1 so the STT column counts from one, in the order the server
@@ -106,10 +112,16 @@ namespace ValtaRen
                     // does not follow changes made later through bindingSourceProduct.
                     grCtrContract.DataSource = bindingSourceProduct.DataSource;
                 }
+                else
+                {
+                    plProcess.Visible = false;
+                    MessageBox.Show("Tải danh sách hợp đồng không thành công! Mã lỗi: " + lstData.RespCode, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
-            catch
+            catch (Exception ex)
             {
-
+                plProcess.Visible = false;
+                MessageBox.Show("Lỗi khi tải danh sách hợp đồng: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -133,8 +145,8 @@ namespace ValtaRen
         {
             // This expects "yyyy-MM-dd" before the first space and reorders it to day/month/year.
             // For example, "2023-01-03 00:00:00" becomes "03/01/2023". If the date part has fewer
-            // than three '-' parts, this throws, and the empty catch in GetContract then drops the
-            // whole list.
+            // than three '-' parts, this throws, and GetContract then shows the error instead of
+            // the list.
             return time.Split(' ')[0].Split('-')[2] + "/" + time.Split(' ')[0].Split('-')[1] + "/" + time.Split(' ')[0].Split('-')[0];
         }
         private void btnPrint_ElementClick(object sender, DevExpress.XtraBars.Navigation.NavElementEventArgs e)
@@ -269,6 +281,12 @@ namespace ValtaRen
                 }
                 MessageBox.Show("In thành công!", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+            else
+            {
+                // Nothing to print: the blank document and Word are closed again.
+                document.Close(false);
+                winword.Quit(false);
+            }
         }
 
         private void btnReload_ElementClick(object sender, DevExpress.XtraBars.Navigation.NavElementEventArgs e)
@@ -288,7 +306,7 @@ namespace ValtaRen
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Text file (*.doc)|*.docx";
             // This value is passed to InitialDirectory unchanged.
-            saveFileDialog.InitialDirectory = @"C\";
+            saveFileDialog.InitialDirectory = @"C:\";
             saveFileDialog.Title = "Save text Files";
 
             if (saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -319,7 +337,7 @@ namespace ValtaRen
             BindingSource bindingSourceProduct = new BindingSource();
             bindingSourceProduct.DataSource = null;
             // Every change of the end date starts a new request. Several quick changes can start
-            // requests that overlap, and each one sets the grid when it finishes.
+            // requests that overlap; only the last one sets the grid when it finishes.
             grCtrContract.DataSource = bindingSourceProduct;
             GetContract();
         }
@@ -339,144 +357,153 @@ namespace ValtaRen
             // Tạo đối tượng Excel
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
-            // Tạo một Workbook mới
-            excelApp.Application.Workbooks.Add(Type.Missing);
-
-            int num = 1;
-
-            excelApp.Cells[2, 1] = "Phụ lục bảng giá hợp đồng";
-            excelApp.Cells[3, 1] = "(Kèm theo hợp đồng số 383/2023/HĐNT/KHACHHANG-01 ngày 03 tháng 01 năm 2023)";
-            // Tham chiếu đến phạm vi Excel cần hợp ranh
-            Microsoft.Office.Interop.Excel.Range range1 = excelApp.Range[excelApp.Cells[2, 1], excelApp.Cells[2, 12]];
-            Microsoft.Office.Interop.Excel.Range range2 = excelApp.Range[excelApp.Cells[3, 1], excelApp.Cells[3, 12]];
-            // Hợp nhất các ô trong phạm vi
-            range1.Merge();
-            range2.Merge();
-            // The font is set for all cells before the title, table and signature cells set their
-            // own sizes and styles.
-            excelApp.Cells.Font.Name = "Times New Roman";  
-            // Truy cập phạm vi Excel cần định dạng
-            Microsoft.Office.Interop.Excel.Range range_first = excelApp.Range["A2"];
-            // Thiết lập căn giữa, cỡ chữ và font chữ đậm
-            range_first.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            range_first.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-            range_first.Font.Size = 16;
-            range_first.Font.Bold = true;
-            // Truy cập phạm vi Excel cần định dạng
-
-            Microsoft.Office.Interop.Excel.Range range_second = excelApp.Range["A3"];
-            // Thiết lập căn giữa, cỡ chữ và chữ nghiêng
-            range_second.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            range_second.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-            range_second.Font.Size = 12;
-            range_second.Font.Italic = true;
-
-            string[,] data = {
-            {"STT", "Mã hàng hóa", "Tên hàng hóa", "Hoạt chất", "Nồng độ, Hàm lượng", "Quy cách đóng gói", "Dạng bào chế", "Đường dùng", "SĐK/GPLH", "Hãng, nước sản xuất",
-                    "Đơn vị tính", "Đơn giá có VAT (VND)"}
-            };
-
-            // dt is null when no row is focused. This loop then throws, and
-            // BtnExportExcel_ElementClick shows the error message.
-            for (int i = 0; i < dt.LineLst.Count; i++)
+            try
             {
-                // The array grows by one row for each product line. Row 0 is the header and row i
-                // + 1 holds line i, so 3 lines give a 4 x 12 array. Each pass copies all earlier
-                // rows.
-                string[,] updatedData = new string[data.GetLength(0) + 1, data.GetLength(1)];
+                // Tạo một Workbook mới
+                excelApp.Application.Workbooks.Add(Type.Missing);
 
-                // Sao chép dữ liệu từ mảng cũ vào mảng mới
-                for (int row = 0; row < data.GetLength(0); row++)
+                int num = 1;
+
+                excelApp.Cells[2, 1] = "Phụ lục bảng giá hợp đồng";
+                excelApp.Cells[3, 1] = "(Kèm theo hợp đồng số 383/2023/HĐNT/KHACHHANG-01 ngày 03 tháng 01 năm 2023)";
+                // Tham chiếu đến phạm vi Excel cần hợp ranh
+                Microsoft.Office.Interop.Excel.Range range1 = excelApp.Range[excelApp.Cells[2, 1], excelApp.Cells[2, 12]];
+                Microsoft.Office.Interop.Excel.Range range2 = excelApp.Range[excelApp.Cells[3, 1], excelApp.Cells[3, 12]];
+                // Hợp nhất các ô trong phạm vi
+                range1.Merge();
+                range2.Merge();
+                // The font is set for all cells before the title, table and signature cells set their
+                // own sizes and styles.
+                excelApp.Cells.Font.Name = "Times New Roman";  
+                // Truy cập phạm vi Excel cần định dạng
+                Microsoft.Office.Interop.Excel.Range range_first = excelApp.Range["A2"];
+                // Thiết lập căn giữa, cỡ chữ và font chữ đậm
+                range_first.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                range_first.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+                range_first.Font.Size = 16;
+                range_first.Font.Bold = true;
+                // Truy cập phạm vi Excel cần định dạng
+
+                Microsoft.Office.Interop.Excel.Range range_second = excelApp.Range["A3"];
+                // Thiết lập căn giữa, cỡ chữ và chữ nghiêng
+                range_second.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                range_second.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+                range_second.Font.Size = 12;
+                range_second.Font.Italic = true;
+
+                string[,] data = {
+                {"STT", "Mã hàng hóa", "Tên hàng hóa", "Hoạt chất", "Nồng độ, Hàm lượng", "Quy cách đóng gói", "Dạng bào chế", "Đường dùng", "SĐK/GPLH", "Hãng, nước sản xuất",
+                        "Đơn vị tính", "Đơn giá có VAT (VND)"}
+                };
+
+                // dt is null when no row is focused. This loop then throws, and
+                // BtnExportExcel_ElementClick shows the error message.
+                for (int i = 0; i < dt.LineLst.Count; i++)
                 {
-                    for (int col = 0; col < data.GetLength(1); col++)
+                    // The array grows by one row for each product line. Row 0 is the header and row i
+                    // + 1 holds line i, so 3 lines give a 4 x 12 array. Each pass copies all earlier
+                    // rows.
+                    string[,] updatedData = new string[data.GetLength(0) + 1, data.GetLength(1)];
+
+                    // Sao chép dữ liệu từ mảng cũ vào mảng mới
+                    for (int row = 0; row < data.GetLength(0); row++)
                     {
-                        updatedData[row, col] = data[row, col];
+                        for (int col = 0; col < data.GetLength(1); col++)
+                        {
+                            updatedData[row, col] = data[row, col];
+                        }
                     }
+
+                    // Thêm hàng mới vào mảng mới
+                    updatedData[data.GetLength(0), 0] = num.ToString();
+                    updatedData[data.GetLength(0), 1] = dt.LineLst[i].ProductID;
+                    updatedData[data.GetLength(0), 2] = dt.LineLst[i].ProductName;
+                    updatedData[data.GetLength(0), 3] = ""; // Các giá trị còn lại cung cấp tùy ý
+                    updatedData[data.GetLength(0), 4] = "";
+                    updatedData[data.GetLength(0), 5] = "";
+                    updatedData[data.GetLength(0), 6] = "";
+                    updatedData[data.GetLength(0), 7] = "";
+                    updatedData[data.GetLength(0), 8] = "";
+                    updatedData[data.GetLength(0), 9] = "";
+                    updatedData[data.GetLength(0), 10] = dt.LineLst[i].Unit; ;
+                    updatedData[data.GetLength(0), 11] = dt.LineLst[i].UnitPrice.ToString();
+
+                    // Gán lại giá trị cho biến data
+                    data = updatedData;
+                    num++;
                 }
 
-                // Thêm hàng mới vào mảng mới
-                updatedData[data.GetLength(0), 0] = num.ToString();
-                updatedData[data.GetLength(0), 1] = dt.LineLst[i].ProductID;
-                updatedData[data.GetLength(0), 2] = dt.LineLst[i].ProductName;
-                updatedData[data.GetLength(0), 3] = ""; // Các giá trị còn lại cung cấp tùy ý
-                updatedData[data.GetLength(0), 4] = "";
-                updatedData[data.GetLength(0), 5] = "";
-                updatedData[data.GetLength(0), 6] = "";
-                updatedData[data.GetLength(0), 7] = "";
-                updatedData[data.GetLength(0), 8] = "";
-                updatedData[data.GetLength(0), 9] = "";
-                updatedData[data.GetLength(0), 10] = dt.LineLst[i].Unit; ;
-                updatedData[data.GetLength(0), 11] = dt.LineLst[i].UnitPrice.ToString();
+                // Ghi mảng vào Excel
+                int row1 = data.GetLength(0);
+                int col1 = data.GetLength(1);
+                Microsoft.Office.Interop.Excel.Range startCell = excelApp.Range["A5"]; // Ô bắt đầu ghi mảng
+                // The table starts at row 5, so its last row is 5 + row1 − 1 = row1 + 4. For example,
+                // 3 lines give row1 = 4 and rows 5 to 8. The range must match the array size exactly
+                // for Value2 to take the whole array.
+                Microsoft.Office.Interop.Excel.Range endCell = excelApp.Range[excelApp.Cells[row1 + 4, col1]]; // Ô kết thúc ghi mảng
 
-                // Gán lại giá trị cho biến data
-                data = updatedData;
-                num++;
+                Microsoft.Office.Interop.Excel.Range writeRange = excelApp.Range[startCell, endCell];
+                writeRange.Value2 = data;
+                writeRange.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
+                // Thiết lập cỡ chữ và căn giữa
+                writeRange.Font.Size = 12;
+                writeRange.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                writeRange.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+
+                // Row 5 is the header row of the written array, which is why it is made bold.
+                Microsoft.Office.Interop.Excel.Range firstRow = excelApp.Range["A5", excelApp.Cells[5, col1]];
+                firstRow.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
+                firstRow.Font.Bold = true;
+
+                // Signature labels go two rows below the last table row, at row1 + 6. For example,
+                // rows 5 to 8 put them on row 10.
+                excelApp.Cells[row1 + 6, 3] = "Đại diện bên A";
+                // Side A's label is merged over C to E and side B's over J to L, so both sit inside
+                // the 12-column table width.
+                excelApp.Range["C" + (row1 + 6).ToString(), "E" + (row1 + 6).ToString()].Merge();
+                string CRow = "C" + (row1 + 6).ToString();
+                Microsoft.Office.Interop.Excel.Range endCC = excelApp.Range[CRow];
+                endCC.Font.Bold = true;
+                endCC.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                endCC.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+
+                excelApp.Cells[row1 + 6, 10] = "ĐẠI DIỆN BÊN B";
+                excelApp.Range["J" + (row1 + 6).ToString(), "L" + (row1 + 6).ToString()].Merge();
+                string JRow = "J" + (row1 + 6).ToString();
+                Microsoft.Office.Interop.Excel.Range endJJ = excelApp.Range[JRow];
+                 endJJ.Font.Bold = true;
+                 endJJ.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                 endJJ.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+
+                 excelApp.Cells[row1 + 7, 10] = "GIÁM ĐỐC CHI NHÁNH";
+                excelApp.Range["J" + (row1 + 7).ToString(), "L" + (row1 + 7).ToString()].Merge();
+                string J7Row = "J" + (row1 + 7).ToString();
+                Microsoft.Office.Interop.Excel.Range endJ7 = excelApp.Range[J7Row];
+                endJ7.Font.Bold = true;
+                endJ7.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                endJ7.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+
+                // The name of side B's delegate goes four rows below the title line, at row1 + 11,
+                // leaving blank rows for a signature.
+                excelApp.Cells[row1 + 11, 10] = dt.DelegateB;
+                excelApp.Range["J" + (row1 + 11).ToString(), "L" + (row1 + 11).ToString()].Merge();
+                string J11Row = "J" + (row1 + 11).ToString();
+                Microsoft.Office.Interop.Excel.Range endJ11 = excelApp.Range[J11Row];
+                endJ11.Font.Bold = true;
+                endJ11.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
+                endJ11.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
+
+
+                // Lưu Worksheet thành file Excel
+                excelApp.ActiveWorkbook.SaveCopyAs(path);
+                excelApp.ActiveWorkbook.Saved = true;
             }
-
-            // Ghi mảng vào Excel
-            int row1 = data.GetLength(0);
-            int col1 = data.GetLength(1);
-            Microsoft.Office.Interop.Excel.Range startCell = excelApp.Range["A5"]; // Ô bắt đầu ghi mảng
-            // The table starts at row 5, so its last row is 5 + row1 − 1 = row1 + 4. For example,
-            // 3 lines give row1 = 4 and rows 5 to 8. The range must match the array size exactly
-            // for Value2 to take the whole array.
-            Microsoft.Office.Interop.Excel.Range endCell = excelApp.Range[excelApp.Cells[row1 + 4, col1]]; // Ô kết thúc ghi mảng
-
-            Microsoft.Office.Interop.Excel.Range writeRange = excelApp.Range[startCell, endCell];
-            writeRange.Value2 = data;
-            writeRange.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
-            // Thiết lập cỡ chữ và căn giữa
-            writeRange.Font.Size = 12;
-            writeRange.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            writeRange.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-
-            // Row 5 is the header row of the written array, which is why it is made bold.
-            Microsoft.Office.Interop.Excel.Range firstRow = excelApp.Range["A5", excelApp.Cells[5, col1]];
-            firstRow.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
-            firstRow.Font.Bold = true;
-
-            // Signature labels go two rows below the last table row, at row1 + 6. For example,
-            // rows 5 to 8 put them on row 10.
-            excelApp.Cells[row1 + 6, 3] = "Đại diện bên A";
-            // Side A's label is merged over C to E and side B's over J to L, so both sit inside
-            // the 12-column table width.
-            excelApp.Range["C" + (row1 + 6).ToString(), "E" + (row1 + 6).ToString()].Merge();
-            string CRow = "C" + (row1 + 6).ToString();
-            Microsoft.Office.Interop.Excel.Range endCC = excelApp.Range[CRow];
-            endCC.Font.Bold = true;
-            endCC.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            endCC.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-
-            excelApp.Cells[row1 + 6, 10] = "ĐẠI DIỆN BÊN B";
-            excelApp.Range["J" + (row1 + 6).ToString(), "L" + (row1 + 6).ToString()].Merge();
-            string JRow = "J" + (row1 + 6).ToString();
-            Microsoft.Office.Interop.Excel.Range endJJ = excelApp.Range[JRow];
-             endJJ.Font.Bold = true;
-             endJJ.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-             endJJ.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-
-             excelApp.Cells[row1 + 7, 10] = "GIÁM ĐỐC CHI NHÁNH";
-            excelApp.Range["J" + (row1 + 7).ToString(), "L" + (row1 + 7).ToString()].Merge();
-            string J7Row = "J" + (row1 + 7).ToString();
-            Microsoft.Office.Interop.Excel.Range endJ7 = excelApp.Range[J7Row];
-            endJ7.Font.Bold = true;
-            endJ7.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            endJ7.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-
-            // The name of side B's delegate goes four rows below the title line, at row1 + 11,
-            // leaving blank rows for a signature.
-            excelApp.Cells[row1 + 11, 10] = dt.DelegateB;
-            excelApp.Range["J" + (row1 + 11).ToString(), "L" + (row1 + 11).ToString()].Merge();
-            string J11Row = "J" + (row1 + 11).ToString();
-            Microsoft.Office.Interop.Excel.Range endJ11 = excelApp.Range[J11Row];
-            endJ11.Font.Bold = true;
-            endJ11.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-            endJ11.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-
-
-            // Lưu Worksheet thành file Excel
-            excelApp.ActiveWorkbook.SaveCopyAs(path);
-            excelApp.ActiveWorkbook.Saved = true;
+            finally
+            {
+                // Excel is quit whether or not the export worked, so no hidden Excel is left running.
+                excelApp.DisplayAlerts = false;
+                excelApp.Quit();
+            }
         }
         private void BtnExportExcel_ElementClick(object sender, DevExpress.XtraBars.Navigation.NavElementEventArgs e)
         {

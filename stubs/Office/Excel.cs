@@ -34,6 +34,13 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbooks Workbooks { get; }
         public Workbook ActiveWorkbook { get; internal set; }
+        public bool DisplayAlerts { get; set; } = true;
+
+        /// <summary>Drops the workbook; no Excel process runs here to be ended.</summary>
+        public void Quit()
+        {
+            ActiveWorkbook = null;
+        }
 
         /// <summary>Every cell of the active sheet; indexed by row and column, one cell.</summary>
         public Range Cells

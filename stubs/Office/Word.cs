@@ -23,6 +23,11 @@ namespace Microsoft.Office.Interop.Word
         public bool Visible { get; set; }
         public Documents Documents { get; }
         public Selection Selection { get; } = new Selection();
+
+        /// <summary>No Word process runs here to be ended.</summary>
+        public void Quit(object SaveChanges)
+        {
+        }
     }
 
     public class Documents
@@ -96,6 +101,12 @@ namespace Microsoft.Office.Interop.Word
         internal Application Application
         {
             get { return application; }
+        }
+
+        /// <summary>Lets go of the document's content; a blank document holds none.</summary>
+        public void Close(object SaveChanges)
+        {
+            file?.Dispose();
         }
 
         internal void Save()
