@@ -160,7 +160,6 @@ namespace ValtaRen
                 MessageBox.Show("Hãy chọn hợp đồng để in","Thông báo",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
             }
-            string currentFilePath = Directory.GetCurrentDirectory();
 
             // Open Microsoft Word
             Microsoft.Office.Interop.Word.Application winword = new Microsoft.Office.Interop.Word.Application();
@@ -169,18 +168,14 @@ namespace ValtaRen
                 // Hiển thị hộp thoại mở file
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = "Text file (*.doc)|*.docx";
-            string data;
-            data = "Bên A (Bên mua): " + focusRow.PlaceName + "\nĐịa chỉ: " + focusRow.Address + "\nĐiện thoại: " + focusRow.Contact + "\nMã số thuế: " + focusRow.TaxCode + "\nTài khoản: " + focusRow.NumCredit + " - " + focusRow.BankName + "\nĐại diện: " + focusRow.Delegate + " Chức vụ: " + focusRow.Position +
-                            "\nBên B(Bên bán): " + focusRow.NameB + "\nĐịa chỉ: " + focusRow.AddressB + "\nĐiện thoai: " + focusRow.PhoneB + "\nEmail: " + focusRow.EmailB + "\nMã số thuế: " + focusRow.TaxCodeB + "\nTài khoản: " + focusRow.NumCreditB + "\nMã ngân hàng: " + focusRow.CodeCreditB + "\nTên đơn vị thụ hưởng: " + focusRow.NameB + "\nĐại diện: " + focusRow.DelegateB + " Chức vụ: ";
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                string filePathIn = ofd.FileName;
                 // Word is made visible so the user can review and print the filled document; this
                 // method does not print or save it.
                 winword.Visible = true;
                 Microsoft.Office.Interop.Word.Documents docs = winword.Documents;
                 // Open a new document based on the selected template.
-                object fileName = filePathIn;
+                object fileName = ofd.FileName;
                 // Documents.Add creates a new document based on the chosen file, so the file the
                 // user picked is not changed by the typing below.
                 document = docs.Add(ref fileName);
@@ -305,7 +300,6 @@ namespace ValtaRen
             string fileUrl = System.Configuration.ConfigurationManager.AppSettings["TemplateUrl"];
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Text file (*.doc)|*.docx";
-            // This value is passed to InitialDirectory unchanged.
             saveFileDialog.InitialDirectory = @"C:\";
             saveFileDialog.Title = "Save text Files";
 
@@ -425,7 +419,7 @@ namespace ValtaRen
                     updatedData[data.GetLength(0), 7] = "";
                     updatedData[data.GetLength(0), 8] = "";
                     updatedData[data.GetLength(0), 9] = "";
-                    updatedData[data.GetLength(0), 10] = dt.LineLst[i].Unit; ;
+                    updatedData[data.GetLength(0), 10] = dt.LineLst[i].Unit;
                     updatedData[data.GetLength(0), 11] = dt.LineLst[i].UnitPrice.ToString();
 
                     // Gán lại giá trị cho biến data
