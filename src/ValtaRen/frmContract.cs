@@ -106,11 +106,11 @@ namespace ValtaRen
                         i++;
                     }
                     plProcess.Visible = false;
-                    BindingSource bindingSourceProduct = new BindingSource();
-                    bindingSourceProduct.DataSource = getContractLsts;
+                    BindingSource bindingSourceContract = new BindingSource();
+                    bindingSourceContract.DataSource = getContractLsts;
                     // The grid is bound to the list itself, not to the BindingSource, so the grid
-                    // does not follow changes made later through bindingSourceProduct.
-                    grCtrContract.DataSource = bindingSourceProduct.DataSource;
+                    // does not follow changes made later through bindingSourceContract.
+                    grCtrContract.DataSource = bindingSourceContract.DataSource;
                 }
                 else
                 {
@@ -286,11 +286,11 @@ namespace ValtaRen
 
         private void btnReload_ElementClick(object sender, DevExpress.XtraBars.Navigation.NavElementEventArgs e)
         {
-            BindingSource bindingSourceProduct = new BindingSource();
+            BindingSource bindingSourceContract = new BindingSource();
             // Binding an empty source clears the old rows before the new request, so the grid is
             // empty while the reload runs.
-            bindingSourceProduct.DataSource = null;
-            grCtrContract.DataSource = bindingSourceProduct;
+            bindingSourceContract.DataSource = null;
+            grCtrContract.DataSource = bindingSourceContract;
             GetContract();
         }
 
@@ -328,21 +328,21 @@ namespace ValtaRen
 
         private void dtpTimeEnd_ValueChanged(object sender, EventArgs e)
         {
-            BindingSource bindingSourceProduct = new BindingSource();
-            bindingSourceProduct.DataSource = null;
+            BindingSource bindingSourceContract = new BindingSource();
+            bindingSourceContract.DataSource = null;
             // Every change of the end date starts a new request. Several quick changes can start
             // requests that overlap; only the last one sets the grid when it finishes.
-            grCtrContract.DataSource = bindingSourceProduct;
+            grCtrContract.DataSource = bindingSourceContract;
             GetContract();
         }
 
         private void dtpTimeStart_ValueChanged(object sender, EventArgs e)
         {
-            BindingSource bindingSourceProduct = new BindingSource();
-            bindingSourceProduct.DataSource = null;
+            BindingSource bindingSourceContract = new BindingSource();
+            bindingSourceContract.DataSource = null;
             // This does the same as the end date handler, so changing either date reloads the
             // list.
-            grCtrContract.DataSource = bindingSourceProduct;
+            grCtrContract.DataSource = bindingSourceContract;
             GetContract();
         }
         public void ExportExcel(string path)
